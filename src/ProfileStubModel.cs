@@ -1,0 +1,14 @@
+namespace WebServiceStubDll
+{
+    /// <summary>
+    /// Five long values keyed high, medium, low, record and recordEvent.
+    /// </summary>
+    public class ProfileStubModel
+    {
+        public long high;
+        public long medium;
+        public long low;
+        public long record;
+        public long recordEvent;
+    }
+}
