@@ -2655,6 +2655,14 @@ namespace WebServiceStubDll
         {
             var resutlt = (HTTP_STATUS_CODE)0;
             string strURL = m_strHttp + m_strAddress + ":" + m_strPort + "/v3/servers";
+            string strResBuffer = "";
+            var jsonData = JsonConvert.SerializeObject(logQueryStubModel, Newtonsoft.Json.Formatting.Indented, new JsonSerializerSettings { DefaultValueHandling = DefaultValueHandling.Ignore });
+            var bReqBuffer = System.Text.Encoding.UTF8.GetBytes(jsonData);
+            resutlt = POST(strURL, ref strResBuffer, bReqBuffer, m_bUser);
+            if (resutlt == HTTP_STATUS_CODE.HTTP_OK)
+            {
+                registerRes = JsonConvert.DeserializeObject<RegisterResStubModel>(strResBuffer);
+            }
             return resutlt;
         }
 

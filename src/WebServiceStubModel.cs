@@ -1290,6 +1290,9 @@ namespace WebServiceStubDll
 
     #region RestServiceStub
 
+    /// <summary> WebServiceStubUtil.D_OutputDebugString 에 넣는 디버그 출력 delegate </summary>
+    public delegate void Dele_WebserviceOutputDebugString(int nLevel, object obj, string strDebug);
+
     /// <summary>
     /// WebServiceHelper를 Tools에서에서 호출하기 위한 Stub,
     /// WebServiceHelper를 사용하고 싶지 않으면, 직접 src를 넣어줘도 된다.
