@@ -970,7 +970,7 @@ namespace WebServiceStubDll
                     objPostStream.Close();
                 }
 
-                WebServiceStubUtil.OutputDebugString(1, this, "[V2 REQUEST] POST URL(" + strURL + ")");
+                WebServiceStubUtil.OutputDebugString(1, this, "[V2 REQUEST] DELETE URL(" + strURL + ")");
                 objResponse = (HttpWebResponse)request.GetResponse();
 
                 nResult = (int)objResponse.StatusCode;
@@ -990,7 +990,7 @@ namespace WebServiceStubDll
                 if (ex != null && ex.Response != null)
                 {
                     nResult = (int)((HttpWebResponse)ex.Response).StatusCode;
-                    WebServiceStubUtil.OutputDebugString(1, this, "[V2 EXCEPTION] POST URL(" + strURL + ") " + ex.Message);
+                    WebServiceStubUtil.OutputDebugString(1, this, "[V2 EXCEPTION] DELETE URL(" + strURL + ") " + ex.Message);
                 }
             }
             finally

@@ -66,7 +66,7 @@ namespace ManagementServerStandIn
                     HttpListenerContext ctx;
                     try { ctx = m_listener.GetContext(); }
                     catch (Exception) { return; } // listener stopped
-                    ThreadPool.QueueUserWorkItem(_ => Serve(ctx));
+                    new Thread(() => Serve(ctx)) { IsBackground = true }.Start();
                 }
             }) { IsBackground = true }.Start();
         }

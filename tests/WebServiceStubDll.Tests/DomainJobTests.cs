@@ -357,12 +357,15 @@ namespace WebServiceStubDll.Tests
             {
                 var model = new ManagementServerStubModel();
                 stub.GET_MANAGEMENTSERVER(ref model);
+                stub.DELETE_USERGROUP_LAYOUT(Guid.Empty, new List<string> { "l1" });
             }
             finally
             {
                 WebServiceStubUtil.D_OutputDebugString = null;
             }
-            Assert.Contains("[V2 REQUEST] GET URL(http://127.0.0.1:" + m_fixture.Port + "/V1/Domain)", lines);
+            string url = "http://127.0.0.1:" + m_fixture.Port;
+            Assert.Contains("[V2 REQUEST] GET URL(" + url + "/V1/Domain)", lines);
+            Assert.Contains("[V2 REQUEST] DELETE URL(" + url + "/V1/Domain/UserGroup/" + Guid.Empty + "/Layouts)", lines);
         }
     }
 }

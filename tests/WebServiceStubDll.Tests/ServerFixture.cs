@@ -39,9 +39,9 @@ namespace WebServiceStubDll.Tests
         }
 
         /// <summary> A stub that has logged in, as a caller does. </summary>
-        public WebServiceStub LoggedIn(bool bUser = false)
+        public WebServiceStub LoggedIn()
         {
-            var stub = new WebServiceStub("127.0.0.1", Port, Id, Password, bUser);
+            var stub = new WebServiceStub("127.0.0.1", Port, Id, Password, false);
             var loginRes = new LoginResponseStubModel();
             Assert.Equal(HTTP_STATUS_CODE.HTTP_OK, stub.POST_SESSION(ref loginRes));
             return stub;
