@@ -396,12 +396,13 @@ namespace ManagementServerStandIn
 
         (int, JToken) Put(string store, NameValueCollection query, JToken body)
         {
+            var key = WrapperKey(body);
+            var items = key != null ? (JArray)body[key] : body as JArray;
             var (owner, id) = ItemOf(store);
             if (owner != null && !m_collections.ContainsKey(store))
             {
                 int index = owner.Items.FindIndex(i => Id(i) == id);
-                var key = WrapperKey(body);
-                var item = (key != null && body[key].Count() == 1 ? body[key][0] : body) as JObject;
+                var item = (items != null && items.Count == 1 ? items[0] : body) as JObject;
                 if (index < 0)
                     return Error(404, "not found");
                 if (item == null)
@@ -412,13 +413,11 @@ namespace ManagementServerStandIn
                 return (200, item);
             }
 
-            var wrapKey = WrapperKey(body);
-            var items = wrapKey != null ? (JArray)body[wrapKey] : body as JArray;
             if (items != null && items.All(i => i is JObject o && Id(o) != null))
             {
                 var collection = Collect(store);
-                if (wrapKey != null)
-                    collection.Key = wrapKey;
+                if (key != null)
+                    collection.Key = key;
                 if (query["update_type"] == "all")
                     collection.Items.Clear();
                 foreach (JObject item in items)
