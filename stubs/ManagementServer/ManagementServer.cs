@@ -98,9 +98,9 @@ namespace ManagementServerStandIn
                 lock (m_lock)
                     (status, reply) = Handle(ctx.Request.HttpMethod, path, ctx.Request.QueryString, session, body, response);
             }
-            catch (JsonException e)
+            catch (Exception e)
             {
-                (status, reply) = Error(400, e.Message);
+                (status, reply) = Error(e is JsonException ? 400 : 500, e.Message);
             }
             response.StatusCode = status;
             if (reply != null)
