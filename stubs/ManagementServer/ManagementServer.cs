@@ -370,9 +370,9 @@ namespace ManagementServerStandIn
         (int, JToken) Post(string store, string parentKey, string parentValue, JToken body)
         {
             var key = WrapperKey(body);
-            var items = key != null ? (JArray)body[key] : body as JArray;
-            if (items != null)
+            if (key != null)
             {
+                var items = (JArray)body[key];
                 var ids = new JArray();
                 foreach (var item in items.OfType<JObject>())
                 {
@@ -380,8 +380,6 @@ namespace ManagementServerStandIn
                         item[parentKey] = parentValue;
                     ids.Add(Add(store, item));
                 }
-                if (key == null)
-                    return (200, new JObject { ["UID"] = ids });
                 Collect(store).Key = key;
                 return (200, new JObject { ["UID"] = ids, [key] = items });
             }
