@@ -511,6 +511,7 @@ namespace WebServiceStubDll
                 if (ex != null && ex.Response != null)
                 {
                     nResult = (int)((HttpWebResponse)ex.Response).StatusCode;
+                    ex.Response.Close();
                     WebServiceStubUtil.OutputDebugString(1, this, "[V2 EXCEPTION] POST URL(" + strURL + ") " + ex.Message);
                 }
             }
@@ -605,6 +606,7 @@ namespace WebServiceStubDll
                 if (ex != null && ex.Response != null)
                 {
                     nResult = (int)((HttpWebResponse)ex.Response).StatusCode;
+                    ex.Response.Close();
                     WebServiceStubUtil.OutputDebugString(1, this, "[V2 EXCEPTION] POST URL(" + strURL + ") " + ex.Message);
                 }
             }
@@ -702,6 +704,7 @@ namespace WebServiceStubDll
                 if (ex != null && ex.Response != null)
                 {
                     nResult = (int)((HttpWebResponse)ex.Response).StatusCode;
+                    ex.Response.Close();
                     WebServiceStubUtil.OutputDebugString(1, this, "[V2 EXCEPTION] PUT URL(" + strURL + ") " + ex.Message);
                 }
             }
@@ -883,6 +886,7 @@ namespace WebServiceStubDll
                 if (ex != null && ex.Response != null)
                 {
                     nResult = (int)((HttpWebResponse)ex.Response).StatusCode;
+                    ex.Response.Close();
                     WebServiceStubUtil.OutputDebugString(1, this, "[V2 EXCEPTION] DELETE URL(" + strURL + ") " + ex.Message);
                 }
             }
@@ -990,6 +994,7 @@ namespace WebServiceStubDll
                 if (ex != null && ex.Response != null)
                 {
                     nResult = (int)((HttpWebResponse)ex.Response).StatusCode;
+                    ex.Response.Close();
                     WebServiceStubUtil.OutputDebugString(1, this, "[V2 EXCEPTION] DELETE URL(" + strURL + ") " + ex.Message);
                 }
             }
@@ -1044,8 +1049,9 @@ namespace WebServiceStubDll
 
         private string GenerateHttpAuthorization(string strTSM, string strURL, string strTime)
         {
-            if (m_strSession == "")
-                m_strSession = "0";
+            string strSession = m_strSession;
+            if (strSession == "")
+                strSession = "0";
             //  평문
             UTF8Encoding encoding = new UTF8Encoding();
             byte[] msg = encoding.GetBytes(strURL + ":" + strTime);
@@ -1063,7 +1069,7 @@ namespace WebServiceStubDll
             }
             myhmacsha256.Dispose();
 
-            return strTSM + " " + Convert.ToBase64String(Encoding.UTF8.GetBytes(m_strSession + ":" + strB.ToString()));
+            return strTSM + " " + Convert.ToBase64String(Encoding.UTF8.GetBytes(strSession + ":" + strB.ToString()));
 
         }
         #endregion 내부 유틸함수
@@ -2908,7 +2914,7 @@ namespace WebServiceStubDll
             string strResBuffer = "";
             var jsonData = JsonConvert.SerializeObject(guidList);
             var bReqBuffer = System.Text.Encoding.UTF8.GetBytes(jsonData);
-            resutlt = DELETE(strURL, ref strResBuffer, bReqBuffer, true);
+            resutlt = DELETE(strURL, ref strResBuffer, bReqBuffer, m_bUser);
             return resutlt;
         }
 
@@ -2943,7 +2949,7 @@ namespace WebServiceStubDll
             string strResBuffer = "";
             var jsonData = JsonConvert.SerializeObject(guidList);
             var bReqBuffer = System.Text.Encoding.UTF8.GetBytes(jsonData);
-            resutlt = DELETE(strURL, ref strResBuffer, bReqBuffer, true);
+            resutlt = DELETE(strURL, ref strResBuffer, bReqBuffer, m_bUser);
             return resutlt;
         }
 

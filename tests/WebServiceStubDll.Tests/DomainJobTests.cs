@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Net;
+using System.Threading.Tasks;
 using Xunit;
 
 namespace WebServiceStubDll.Tests
@@ -114,6 +116,37 @@ namespace WebServiceStubDll.Tests
             Assert.Equal(OK, stub.DELETE_USERGROUP_LAYOUT(Guid.Parse(group), new List<string> { "l1" }));
             Assert.Equal(OK, stub.GET_USERGROUP_LAYOUT(Guid.Parse(group), ref layouts));
             Assert.Equal("b", Assert.Single(layouts).Value);
+        }
+
+        [Fact]
+        public void AdminDeletesOfAssignmentsAreSignedAsAdmin()
+        {
+            string port = ServerFixture.FreePort().ToString();
+            var listener = new HttpListener();
+            listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+            listener.Start();
+            try
+            {
+                var schemes = new List<string>();
+                var serving = Task.Run(() =>
+                {
+                    for (int i = 0; i < 2; i++)
+                    {
+                        var context = listener.GetContext();
+                        schemes.Add(context.Request.Headers["Authorization"].Split(' ')[0]);
+                        context.Response.Close();
+                    }
+                });
+                var stub = new WebServiceStub("127.0.0.1", port, ServerFixture.Id, ServerFixture.Password, Guid.NewGuid().ToString(), false);
+                Assert.Equal(OK, stub.DELETE_SITE_ASSIGN(Guid.NewGuid(), new List<string> { "c" }));
+                Assert.Equal(OK, stub.DELETE_USERGROUP_ASSIGN(Guid.NewGuid(), new List<string> { "c" }));
+                serving.Wait();
+                Assert.Equal(new List<string> { "TSMC", "TSMC" }, schemes);
+            }
+            finally
+            {
+                listener.Close();
+            }
         }
 
         [Fact]

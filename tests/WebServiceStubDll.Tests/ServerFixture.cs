@@ -19,10 +19,7 @@ namespace WebServiceStubDll.Tests
 
         public ServerFixture()
         {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
+            int port = FreePort();
             Port = port.ToString();
 
             var seed = new JObject
@@ -36,6 +33,15 @@ namespace WebServiceStubDll.Tests
             };
             m_server = new ManagementServer(port, Id, Password, seed);
             m_server.Start();
+        }
+
+        public static int FreePort()
+        {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            return port;
         }
 
         /// <summary> A stub that has logged in, as a caller does. </summary>

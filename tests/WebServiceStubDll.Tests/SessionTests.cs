@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Net.NetworkInformation;
 using Xunit;
 
 namespace WebServiceStubDll.Tests
@@ -95,6 +97,29 @@ namespace WebServiceStubDll.Tests
             Assert.Equal(HTTP_STATUS_CODE.HTTP_OK, forcing.POST_SESSION(true, ServerFixture.Id, ServerFixture.Password, "127.0.0.1", 5, "v1", ref failCount, ref lockTime, ref response));
             Assert.Equal(HTTP_STATUS_CODE.HTTP_UNAUTHORIZED, before.PUT_SESSION());
             Assert.Equal(HTTP_STATUS_CODE.HTTP_OK, forcing.PUT_SESSION());
+        }
+
+        [Fact]
+        public void ErrorResponsesReleaseTheirConnections()
+        {
+            var stub = m_fixture.LoggedIn();
+            var stale = new WebServiceStub("127.0.0.1", m_fixture.Port, ServerFixture.Id, ServerFixture.Password, Guid.NewGuid().ToString(), false);
+            var registerRes = new RegisterResStubModel();
+            Assert.Equal(HTTP_STATUS_CODE.HTTP_OK, stub.POST_SERVER(new ComponentStubModel { type = 43, name = "kept" }, ref registerRes));
+            int before = OpenConnections();
+
+            Assert.Equal(HTTP_STATUS_CODE.HTTP_UNAUTHORIZED, stale.POST_EVENT(new EventMessageStubModel()));
+            Assert.Equal((HTTP_STATUS_CODE)404, stub.POST_COMPONENT_STATUS(new ComponentStatusStubModel { oid = "oid-none" }, ref registerRes));
+            Assert.Equal((HTTP_STATUS_CODE)404, stub.PUT_SERVER(Guid.NewGuid(), new ComponentStubModel()));
+            Assert.Equal((HTTP_STATUS_CODE)404, stub.DELETE_SERVER(Guid.NewGuid().ToString()));
+            Assert.Equal((HTTP_STATUS_CODE)404, stub.DELETE_SITE_ASSIGN(Guid.NewGuid(), new List<string> { "c" }));
+            Assert.True(OpenConnections() <= before);
+        }
+
+        int OpenConnections()
+        {
+            return IPGlobalProperties.GetIPGlobalProperties().GetActiveTcpConnections()
+                .Count(c => c.RemoteEndPoint.Port == int.Parse(m_fixture.Port) && c.State == TcpState.Established);
         }
 
         [Fact]
