@@ -1038,12 +1038,12 @@ namespace WebServiceStubDll
             TimeSpan span = dt.Subtract(new DateTime(1970, 1, 1, 0, 0, 0, 0));
             if (dt.Kind == DateTimeKind.Utc)
             {
-                return (int)(span.Ticks / 10000000);
+                return (int)(span.Ticks / TimeSpan.TicksPerSecond);
             }
             else
             {
                 TimeSpan offsetFromUTC = TimeZone.CurrentTimeZone.GetUtcOffset(dt);
-                return (int)((span.Ticks - offsetFromUTC.Ticks) / 10000000);
+                return (int)((span.Ticks - offsetFromUTC.Ticks) / TimeSpan.TicksPerSecond);
             }
         }
 
