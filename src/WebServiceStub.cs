@@ -3395,7 +3395,7 @@ namespace WebServiceStubDll
         {
             var resutlt = (HTTP_STATUS_CODE)0;
 
-            List<string> lstImpairedURL = new List<string>();
+            List<string> lstURL = new List<string>();
             List<string> lstResBuffer = new List<string>();
 
             int maxParallelBatchSize = 20;
@@ -3410,16 +3410,16 @@ namespace WebServiceStubDll
             {
                 endCheck = false;
 
-                lstImpairedURL.Clear();
+                lstURL.Clear();
                 lstResBuffer.Clear();
 
                 for (int i = 0; i < maxParallelBatchSize; ++i)
                 {
                     strURL = m_strHttp + m_strAddress + ":" + m_strPort + "/V1/Domain/Permission?page="+page+++"&size="+size;
-                    lstImpairedURL.Add(strURL);
+                    lstURL.Add(strURL);
                 }
 
-                resutlt = GET_PARALLEL(lstImpairedURL, ref lstResBuffer, m_bUser);
+                resutlt = GET_PARALLEL(lstURL, ref lstResBuffer, m_bUser);
                 if (resutlt != HTTP_STATUS_CODE.HTTP_OK)
                 {
                     break;
@@ -3450,7 +3450,7 @@ namespace WebServiceStubDll
         {
             var resutlt = (HTTP_STATUS_CODE)0;
 
-            List<string> lstImpairedURL = new List<string>();
+            List<string> lstURL = new List<string>();
             List<string> lstResBuffer = new List<string>();
 
             int maxParallelBatchSize = 20;
@@ -3465,16 +3465,16 @@ namespace WebServiceStubDll
             {
                 endCheck = false;
 
-                lstImpairedURL.Clear();
+                lstURL.Clear();
                 lstResBuffer.Clear();
 
                 for (int i = 0; i < maxParallelBatchSize; ++i)
                 {
                     strURL = m_strHttp + m_strAddress + ":" + m_strPort + "/v3/channel-lists?page=" + page++ + "&size=" + size;
-                    lstImpairedURL.Add(strURL);
+                    lstURL.Add(strURL);
                 }
 
-                resutlt = GET_PARALLEL(lstImpairedURL, ref lstResBuffer, m_bUser);
+                resutlt = GET_PARALLEL(lstURL, ref lstResBuffer, m_bUser);
                 if (resutlt != HTTP_STATUS_CODE.HTTP_OK)
                 {
                     break;
