@@ -6,14 +6,14 @@ using Xunit;
 
 namespace WebServiceStubDll.Tests
 {
-    /// <summary> Jobs 2 to 8: status, servers, components, channels, devices, wall units, mappings. </summary>
+    /// <summary> Status, servers, components, channels, devices, wall units, mappings. </summary>
     [Collection("server")]
-    public class ComponentJobTests
+    public class ComponentTests
     {
         const HTTP_STATUS_CODE OK = HTTP_STATUS_CODE.HTTP_OK;
         readonly ServerFixture m_fixture;
 
-        public ComponentJobTests(ServerFixture fixture)
+        public ComponentTests(ServerFixture fixture)
         {
             m_fixture = fixture;
         }

@@ -7,14 +7,14 @@ using Xunit;
 
 namespace WebServiceStubDll.Tests
 {
-    /// <summary> Jobs 9 to 23: users, settings, sites, assignments, layouts, schedules, events and the rest. </summary>
+    /// <summary> Users, settings, sites, assignments, layouts, schedules, events and the rest. </summary>
     [Collection("server")]
-    public class DomainJobTests
+    public class DomainTests
     {
         const HTTP_STATUS_CODE OK = HTTP_STATUS_CODE.HTTP_OK;
         readonly ServerFixture m_fixture;
 
-        public DomainJobTests(ServerFixture fixture)
+        public DomainTests(ServerFixture fixture)
         {
             m_fixture = fixture;
         }
